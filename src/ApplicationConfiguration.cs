@@ -12,7 +12,9 @@ namespace ft710interface
             Application.EnableVisualStyles();
             // This throws once any window exists, so it must precede creating the first form.
             Application.SetCompatibleTextRenderingDefault(false);
+#if NET
             Application.SetHighDpiMode(HighDpiMode.SystemAware);
+#endif
         }
     }
 }

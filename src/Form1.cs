@@ -107,12 +107,14 @@ namespace ft710interface
                 DataFlow = DataFlow.MsbFirst,
                 ChipSelectLineActiveState = PinValue.Low
             };
-            ftSpi = new Ft4222Spi(settings);
-            for (int i = 0; i < 500; i++)
+            using (ftSpi = new Ft4222Spi(settings))
             {
-                var buffer = new byte[4096];
-                ftSpi.Read(buffer);
-                ProcessBytes("bytes_125Khz_mod_FFT.bin", buffer);
+                for (int i = 0; i < 500; i++)
+                {
+                    var buffer = new byte[4096];
+                    ftSpi.Read(buffer);
+                    ProcessBytes("bytes_125Khz_mod_FFT.bin", buffer);
+                }
             }
         }
 

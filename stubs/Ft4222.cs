@@ -59,8 +59,11 @@ namespace Iot.Device.Ft4222
         }
     }
 
-    public class Ft4222Spi
+    /// <summary>Opens the device at index BusId until Dispose; a device that is open can't be opened again.</summary>
+    public class Ft4222Spi : IDisposable
     {
+        static readonly HashSet<int> openBuses = new HashSet<int>();
+        readonly int busId;
         readonly byte[] slaveBytes;
         int position;
 
@@ -69,7 +72,12 @@ namespace Iot.Device.Ft4222
             if (settings.BusId < 0 || settings.BusId >= FtCommon.GetDevices().Count)
                 throw new IOException($"No FTDI device at index {settings.BusId}.");
             slaveBytes = File.ReadAllBytes(FtCommon.BusFile("spi.bin"));
+            if (!openBuses.Add(settings.BusId))
+                throw new IOException($"The FTDI device at index {settings.BusId} is already open.");
+            busId = settings.BusId;
         }
+
+        public void Dispose() => openBuses.Remove(busId);
 
         /// <summary>Fills the buffer with the next bytes of spi.bin, from its start again after its end.</summary>
         public void Read(byte[] buffer)

@@ -84,9 +84,12 @@ public class Form1Tests
         using (var form = Open(A, B))
         {
             Environment.CurrentDirectory = Environment.GetEnvironmentVariable("FT4222_STUB");
-            File.WriteAllBytes("spi.bin", spi);
             try
             {
+                // A read that throws must still close the device, or the next click can't open it.
+                File.WriteAllBytes("spi.bin", new byte[0]);
+                Assert.Throws<IndexOutOfRangeException>(() => Find<Button>(form, "testButton").PerformClick());
+                File.WriteAllBytes("spi.bin", spi);
                 Find<Button>(form, "testButton").PerformClick();
                 Find<Button>(form, "testButton").PerformClick();
                 Assert.Equal(oneClick.Concat(oneClick), File.ReadAllBytes("bytes_125Khz_mod_FFT.bin"));
